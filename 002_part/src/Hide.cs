@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no members; it only exists as a component that can be attached.
+/// </summary>
+public class Hide : MonoBehaviour {
+	void Start ()
+	{
+        
+	}
+	
+	
+	void Update ()
+	{
+
+	}
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// While disableTouches is set, no touch callbacks run, so LeanBackOn keeps its last value.
+/// </summary>
+public class LeanBack_btn : TouchLogicV2 {
+	
+	// Logic to disable touches backed by an Inspector-exposed boolean.
+	public bool disableTouches = false;
+	public bool LeanBackOn = false;
+
+	// Use this for initialization
+	void Start () {
+
+		// Only widths of exactly 2048 or 1920 change the inset. Other screens keep the Inspector
+		// value.
+		if (Screen.width == 2048)
+		{   // If Ipad Retina
+			this.guiTexture.pixelInset  = new Rect(0f, 200f, 220f, 440f);
+		}
+		
+		if (Screen.width == 1920)
+		{
+			this.guiTexture.pixelInset  = new Rect(20f, 150f, 220f, 440f);
+		}
+	}
+	
+	public override void Update(){
+
+		if(!disableTouches){
+			// Important: Call the "Update" function of the TouchLogicV2 class in order to start processing touches.
+			base.Update(); 
+			}
+	}
+	
+	// When we touch the first time
+	public override void OnTouchBegan(){
+
+		print ("Lean Back");
+
+		LeanBackOn = true;
+	}
+	
+	// When we stop touching
+	public override void OnTouchEnded(){
+
+		print ("Nothing");
+
+		LeanBackOn = false;
+
+	}
+}
