@@ -2,6 +2,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class CameraTest : UnityEngine.MonoBehaviour
 {
+    public UnityEngine.Transform target;
+    public float smoothTime;
+    private UnityEngine.Vector3 velocity;
     public CameraTest()
     {
         smoothTime = 0.3f;

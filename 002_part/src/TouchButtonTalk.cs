@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class TouchButtonTalk : TouchLogicV2 {
 	
-	void OnTouchDown(){
+	public override void OnTouchBegan(){
 		Debug.Log("Touch began on "+name);
 
-		// Black while pressed; OnTouchUp sets it back to blue.
+		// Black while pressed; OnTouchEnded sets it back to blue.
 		Camera.main.backgroundColor = Color.black;
 	}
 	
-	void OnTouchUp(){
+	public override void OnTouchEnded(){
 		Debug.Log("Touch End on "+name);
 		
 		Camera.main.backgroundColor = Color.blue;
