@@ -33,18 +33,22 @@ namespace UnityEngine
         // Runs one frame; returns whether a level was loaded at its end.
         public static bool Frame()
         {
-            foreach (var b in Behaviours().Where(b => !b.awoken).ToList())
+            // What a Start creates is awoken and started in the same frame.
+            do
             {
-                b.awoken = true;
-                Send(b, "Awake");
-            }
-            foreach (var b in Behaviours().Where(b => b.awoken && !b.started))
-            {
-                if (!Gets(b))
-                    continue;
-                b.started = true;
-                Send(b, "Start");
-            }
+                foreach (var b in Behaviours().Where(b => !b.awoken).ToList())
+                {
+                    b.awoken = true;
+                    Send(b, "Awake");
+                }
+                foreach (var b in Behaviours().Where(b => b.awoken && !b.started))
+                {
+                    if (!Gets(b))
+                        continue;
+                    b.started = true;
+                    Send(b, "Start");
+                }
+            } while (Behaviours().Any(b => !b.awoken));
             if (Time.timeScale > 0)
             {
                 Broadcast("FixedUpdate");
