@@ -32,7 +32,7 @@ public class BikeDisable : MonoBehaviour {
 		Debug.Log(TheStoredTime);
 		
         // The time must be strictly below TheTimeToBeat; an equal time does not unlock.
-        if ((TheStoredTime < TheTimeToBeat) || (PlayerPrefs.GetString(TheIAPSet) == "YES") || (PlayerPrefs.GetString("bike_track_all") == "YES"))
+        if ((TheStoredTime < TheTimeToBeat) || (PlayerPrefs.GetString(TheIAPSet) == "YES") || (PlayerPrefs.GetString("Bike_Track_All") == "YES"))
         {
             gameObject.GetComponent<SpriteRenderer>().sprite = theActive;
 			BuyButton.SetActive(false);
@@ -49,7 +49,7 @@ public class BikeDisable : MonoBehaviour {
 	void Update () {
         // Checked again every frame so a purchase made on this screen unlocks the bike straight
         // away; the stored time is read only in Start.
-        if ((TheStoredTime < TheTimeToBeat) || (PlayerPrefs.GetString(TheIAPSet) == "YES") || (PlayerPrefs.GetString("bike_track_all") == "YES"))
+        if ((TheStoredTime < TheTimeToBeat) || (PlayerPrefs.GetString(TheIAPSet) == "YES") || (PlayerPrefs.GetString("Bike_Track_All") == "YES"))
         {
             gameObject.GetComponent<SpriteRenderer>().sprite = theActive;
 			BuyButton.SetActive(false);

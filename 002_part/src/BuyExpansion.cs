@@ -10,8 +10,6 @@ public class BuyExpansion : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// This checks "Bike_Track_All" with capitals, while BikeDisable checks "bike_track_all";
-		// PlayerPrefs keys are case-sensitive.
 		if (PlayerPrefs.GetString(Sku) == "YES" || PlayerPrefs.GetString("Bike_Track_All") == "YES") {
 			gameObject.GetComponent<SpriteRenderer>().enabled = false;
 		} else {

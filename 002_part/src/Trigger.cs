@@ -439,7 +439,7 @@ public class Trigger : MonoBehaviour {
 		}
 		if(Application.loadedLevelName == "Sc_005_07" && raceTime < 40.555f)
 		{	
-			PlayerPrefs.SetInt("Unlock_Superstion", 1);			
+			PlayerPrefs.SetInt("Unlock_Superstition", 1);			
 			if(HarvardUnlocked == 1)
 			{
 				NewBikeUnlock.SetActive(false);	
