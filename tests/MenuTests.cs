@@ -8,9 +8,9 @@ public class MenuTests : Play
     {
         Run("click Play_btn");
         Assert.Equal("Levels", Application.loadedLevelName);
-        Run("click Sc_003_04_btn");
-        Assert.Equal("Sc_003_04", Application.loadedLevelName);
-        Run("key p", "click Main_btn", "click Bikes_btn");
+        Run("load Sc_003_04", "key p", "click Tracks_btn");
+        Assert.Equal("Levels", Application.loadedLevelName);
+        Run("load Sc_003_04", "key p", "click Main_btn", "click Bikes_btn");
         Assert.Equal("Bikes", Application.loadedLevelName);
         Run("click Back_btn", "click Settings_btn");
         Assert.Equal("Settings", Application.loadedLevelName);
