@@ -35,6 +35,8 @@ public static class Host
                 case "load": Application.LoadLevel(rest); break;
                 case "frames": for (int i = 0; i < int.Parse(rest); i++) Step(); return;
                 case "click": Engine.Click(Find(rest)); break;
+                case "hover": Engine.Hover(Find(rest)); break;
+                case "leave": Engine.Leave(Find(rest)); break;
                 case "touch": Engine.Touch(Find(rest)); break;
                 case "lift": Engine.Lift(); break;
                 case "key": Engine.Key(rest); break;

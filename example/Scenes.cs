@@ -138,17 +138,15 @@ public static class Scenes
         MainCamera();
         var mover = Obj("UI_mover");
         var slots = Slots();
+        var school = Add<SchoolBack_btn>("SchoolBack_btn");
+        school.UI_mover = mover;
+        school.MenuPosOne = slots[0];
         Strip(Add<LevelAdvance_btn>("LevelAdvance_btn"), mover, slots);
         Strip(Add<LevelBack_btn>("LevelBack_btn"), mover, slots);
         for (int set = 1; set <= 6; set++)
             for (int track = 1; track <= 9; track++)
                 Add<Level_btn>(Track(set, track) + "_btn").TheLevel = Track(set, track);
         Gui<LevelLoader>("Start_btn", 0.45f, 0.1f).TheLevel = "Sc_001_01";
-        var schoolMover = Obj("School_mover");
-        var schoolSlot = Obj("School_Pos1").transform;
-        var school = Add<SchoolBack_btn>("SchoolBack_btn");
-        school.UI_mover = schoolMover;
-        school.MenuPosOne = schoolSlot;
         Buy("BuyTracks", "Track_Ex_01");
         Add<Back_btn>("Back_btn");
     }

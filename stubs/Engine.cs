@@ -103,6 +103,9 @@ namespace UnityEngine
                 SendTo(go, m, null);
         }
 
+        public static void Hover(GameObject go) { SendTo(go, "OnMouseEnter", null); }
+        public static void Leave(GameObject go) { SendTo(go, "OnMouseExit", null); }
+
         // A finger goes down at the centre of the object's GUITexture rect.
         public static void Touch(GameObject go)
         {

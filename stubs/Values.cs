@@ -26,31 +26,12 @@ namespace UnityEngine
             return new Vector3(Mathf.Lerp(a.x, b.x, t), Mathf.Lerp(a.y, b.y, t), Mathf.Lerp(a.z, b.z, t));
         }
 
+        // Each call closes the gap to the target by 1 - e^(-deltaTime/smoothTime) and hands back that step's velocity.
         public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
         {
-            return new Vector3(
-                Damp(current.x, target.x, ref currentVelocity.x, smoothTime),
-                Damp(current.y, target.y, ref currentVelocity.y, smoothTime),
-                Damp(current.z, target.z, ref currentVelocity.z, smoothTime));
-        }
-
-        // A critically damped spring toward the target over Time.deltaTime, without overshoot.
-        static float Damp(float current, float target, ref float velocity, float smoothTime)
-        {
-            float dt = Time.deltaTime;
-            float omega = 2f / Math.Max(0.0001f, smoothTime);
-            float x = omega * dt;
-            float exp = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
-            float change = current - target;
-            float temp = (velocity + omega * change) * dt;
-            velocity = (velocity - omega * temp) * exp;
-            float output = target + (change + temp) * exp;
-            if (target - current > 0f == output > target)
-            {
-                output = target;
-                velocity = dt > 0 ? (output - target) / dt : 0;
-            }
-            return output;
+            var step = (target - current) * (1 - (float)Math.Exp(-Time.deltaTime / smoothTime));
+            currentVelocity = Time.deltaTime > 0 ? step * (1 / Time.deltaTime) : zero;
+            return current + step;
         }
 
         public override string ToString()

@@ -21,15 +21,12 @@ public class MenuTests : Play
     [Fact]
     public void HoverGrowsAButtonAndLeavingShrinksItBack()
     {
-        Mouse("Play_btn", "OnMouseEnter");
+        Run("hover Play_btn");
         Assert.Equal(1.05f, Named("Play_btn").transform.localScale.x, 3);
-        Mouse("Play_btn", "OnMouseExit");
-        Assert.Equal(1f, Named("Play_btn").transform.localScale.x, 3);
-        Run("click Settings_btn");
-        var back = Named("Back_btn").transform;
-        Mouse("Back_btn", "OnMouseEnter");
-        Run("click Back_btn");
-        Assert.Equal(1.05f, back.localScale.x, 3);
+        Run("click Play_btn", "hover LevelAdvance_btn");
+        Assert.Contains("scale (1.1, 1.1, 1.1)", Run("show LevelAdvance_btn"));
+        Run("leave LevelAdvance_btn");
+        Assert.Contains("scale (1.0, 1.0, 1.0)", Run("show LevelAdvance_btn"));
     }
 
     [Fact]
@@ -86,11 +83,10 @@ public class MenuTests : Play
     [Fact]
     public void SchoolBackStepsBackToTheFirstSlot()
     {
-        Run("click Play_btn");
-        var mover = Named("School_mover").transform;
-        mover.position = new Vector3(-19.2f - 19.2f, 0, 0);
+        Run("click Play_btn", "click LevelAdvance_btn", "click LevelAdvance_btn", "load Levels");
+        Assert.Contains("position (-38.4, 0.0, 0.0)", Run("show UI_mover"));
         Run("click SchoolBack_btn", "click SchoolBack_btn", "click SchoolBack_btn");
-        Assert.Equal(0f, mover.position.x);
+        Assert.Contains("position (0.0, 0.0, 0.0)", Run("show UI_mover"));
     }
 
     [Fact]

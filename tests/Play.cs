@@ -30,13 +30,6 @@ public abstract class Play
         return Engine.Named(name);
     }
 
-    // Sends one mouse message by itself, as a hover without a click.
-    protected static void Mouse(string name, string message)
-    {
-        var c = Named(name).GetComponents<MonoBehaviour>()[0];
-        c.GetType().GetMethod(message, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, null);
-    }
-
     protected static T Get<T>(string name) where T : Component
     {
         return Engine.Named(name).GetComponent<T>();
