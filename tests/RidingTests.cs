@@ -123,6 +123,9 @@ public class RidingTests : Play
         Assert.False(Get<Renderer>("TouchHint").enabled);
         Assert.True(Get<GUITexture>("UI_Gas_btn").enabled);
         Assert.False(Get<GUITexture>("UI_LeanFor_btn").enabled);
+        Run("key p", "key p", "frames 1");
+        Assert.True(Get<GUITexture>("UI_Gas_btn").enabled);
+        Assert.False(Get<GUITexture>("UI_LeanFor_btn").enabled);
     }
 
     [Fact]
@@ -140,7 +143,7 @@ public class RidingTests : Play
         Assert.True(Camera.main.orthographicSize < wide);
         GameObject.Find("DirtBike(Clone)").transform.position = new Vector3(1000, 5, 0);
         Run("frames 300");
-        Assert.Equal(600 - half, cam.position.x, 2);
+        Assert.Equal(600 - Camera.main.orthographicSize * 1024f / 768, cam.position.x, 2);
     }
 
     [Fact]

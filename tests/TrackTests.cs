@@ -36,6 +36,8 @@ public class TrackTests : Play
         Assert.True(Named("Unlock_NewBike").activeInHierarchy);
         Run("frames 10");
         Assert.Equal("Time: 5.000", Get<GUIText>("GUI_TimerText").text);
+        Run("load Sc_001_01");
+        Assert.Equal(1, PlayerPrefs.GetInt("HarvardUnlocked"));
     }
 
     [Fact]
@@ -74,6 +76,9 @@ public class TrackTests : Play
         Assert.Equal(1, PlayerPrefs.GetInt("TheFenmenixUnlocked"));
         Race("Sc_002_05", 59);
         Assert.Equal(1, PlayerPrefs.GetInt("Unlock_Rocket"));
+        Assert.True(Named("Unlock_NewBike").activeInHierarchy);
+        Race("Sc_002_05", 59);
+        Assert.False(Named("Unlock_NewBike").activeInHierarchy);
         Race("Sc_003_07", 3799);
         Assert.Equal(0, PlayerPrefs.GetInt("Unlock_Japatul"));
     }
@@ -133,6 +138,9 @@ public class TrackTests : Play
         Assert.Null(GameObject.Find("Explode_Snow(Clone)"));
         Assert.False(Get<Pause_btn>("Pause_btn").PauseOn);
         Assert.False(Named("crashRespawn_btn").activeInHierarchy);
+        GameObject.Find("DirtBike(Clone)").transform.position = new Vector3(300, 0, 0);
+        Run("button Respawn");
+        Assert.Equal("(0.0, 5.0, 0.0)", GameObject.Find("DirtBike(Clone)").transform.position.ToString());
     }
 
     [Fact]

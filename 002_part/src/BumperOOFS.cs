@@ -92,19 +92,19 @@ public class BumperOOFS : MonoBehaviour {
 			Debug.Log(TheRandom);
 			Debug.Log(collision.relativeVelocity.y);
 			
-			if (TheRandom > 1 && TheRandom < 10)
+			if (TheRandom >= 1 && TheRandom <= 10)
 			{
 				SoundManager.PlaySFX (OOF_1);
 				SoundManager.PlaySFX (Bang1);
 			}
 			
-			if (TheRandom > 11 && TheRandom < 20)
+			if (TheRandom >= 11 && TheRandom <= 20)
 			{
 				SoundManager.PlaySFX (OOF_2);
 				SoundManager.PlaySFX (Bang2);
 			}
 			
-			if (TheRandom > 21 && TheRandom < 30)
+			if (TheRandom >= 21 && TheRandom <= 30)
 			{
 				SoundManager.PlaySFX (OOF_3);
 				SoundManager.PlaySFX (Bang3);

@@ -36,8 +36,7 @@ public class CameraFollow2D : MonoBehaviour {
 		minX = EasyHill2DManager.Instance().getMinX();
 		maxX = EasyHill2DManager.Instance().getMaxX();
 		
-		// Visible width is computed once here, so later ortho size changes do not alter the x
-		// clamps.
+		// Visible height and width are measured here and again each step, as the ortho size changes.
 		kam = Camera.main;
 		height = 2f * kam.orthographicSize;
 		width = height * kam.aspect;
@@ -96,12 +95,15 @@ public class CameraFollow2D : MonoBehaviour {
 			// z is pinned at -80 whatever the target's z.
 			transform.position = Vector3.Lerp(transform.position, new Vector3(target.position.x + TheDistance, target.position.y + VertOffset, -80.0f), Time.deltaTime * delay);
 			
+			height = 2f * kam.orthographicSize;
+			width = height * kam.aspect;
+			
 			if(transform.position.y < height/2)
 			{
-				transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+				transform.position = new Vector3(transform.position.x, height/2, transform.position.z);
 			}
 			
-			// Keeps the view edges inside minX..maxX, using the width measured at start.
+			// Keeps the view edges inside minX..maxX, using the width at the current ortho size.
 			if(transform.position.x < minX + width/2)
 			{
 				transform.position = new Vector3(minX + width/2, transform.position.y, transform.position.z);

@@ -115,9 +115,9 @@ public class CharacterBack_btn : MonoBehaviour {
 	
 	void OnMouseDown(){
 		characterNumber = PlayerPrefs.GetInt("CharInt");
-		// Stops at the first slot. It compares floats exactly, so the strip must land right on
-		// that x.
-		if (UI_mover.transform.position.x != MenuPosOne.position.x) {
+		// Stops at the first slot; within half a slot counts as there, so float drift in the steps
+		// cannot carry the strip past it.
+		if (UI_mover.transform.position.x < MenuPosOne.position.x - 19.2f / 2) {
 			characterNumber = characterNumber - 1;
 			// One slot is 19.2 units wide; moving back shifts the strip right. characterNumber
 			// changes here but is never saved.

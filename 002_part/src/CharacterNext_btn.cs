@@ -93,7 +93,7 @@ public class CharacterNext_btn : MonoBehaviour
 		{
 				characterNumber = PlayerPrefs.GetInt ("CharInt");
 				// Paging stops at slot seven, which matches the seven bikes GameManager can spawn.
-				if (UI_mover.transform.position.x != MenuPosSeven.position.x) {
+				if (UI_mover.transform.position.x > MenuPosSeven.position.x + 19.2f / 2) {
 						characterNumber = characterNumber + 1;
 						// One slot is 19.2 units wide; from slot 1, three presses move the strip
 						// by -57.6.

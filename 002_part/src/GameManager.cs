@@ -131,7 +131,7 @@ public class GameManager : MonoBehaviour {
             // Find returns only one object with this name, so only one live rider is removed
             // before the new one spawns.
             Destroy(GameObject.Find(TheName), 0);
-            SpawnPlayer(checkpoint);
+            SpawnPlayer(checkpoint.y != 0 ? checkpoint : initialSpawn.position);
             Respawned = false;
         }
         

@@ -36,7 +36,7 @@ public class HideOnFinish : MonoBehaviour {
 			){
 			if (TheTrigger.finished || ThePauser.PauseOn) {
 				guiTexture.enabled = false;
-			} else if (!Accel) {
+			} else if (!Accel || !Leaner) {
 				guiTexture.enabled = true;
 			} else if (Leaner) {
 				guiTexture.enabled = false;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Places UI_mover at a menu position chosen by characterNumber. Each click then steps it 19.2
-/// units right until its x matches MenuPosOne.
+/// units right until it reaches MenuPosOne.
 /// </summary>
 public class SchoolBack_btn : MonoBehaviour {
 
@@ -187,7 +187,7 @@ UI_mover.transform.position = ThePos.position;
 
 		// Each click lowers characterNumber by one and moves the mover 19.2 right. For example,
 		// with MenuPosOne at x 0, a mover at -38.4 needs two clicks.
-		if(UI_mover.transform.position.x != MenuPosOne.position.x)
+		if(UI_mover.transform.position.x < MenuPosOne.position.x - 19.2f / 2)
 		{
 			characterNumber = characterNumber-1;
 			

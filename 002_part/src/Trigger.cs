@@ -78,7 +78,7 @@ public class Trigger : MonoBehaviour {
 		{
 			HarvardUnlocked = 0;		
 		}
-		PlayerPrefs.SetInt("HarvardUnlocked", 0);
+		PlayerPrefs.SetInt("HarvardUnlocked", HarvardUnlocked);
 		
 		if(PlayerPrefs.HasKey("TheFenmenixUnlocked"))
 		{
@@ -403,50 +403,50 @@ public class Trigger : MonoBehaviour {
 		{	
 			// These checks run after the rider chain above, so a match here sets the banner again.
 			// Sc_004_03 can match both there and here.
-			PlayerPrefs.SetInt("Unlock_Rocket", 1);			
-			if(HarvardUnlocked == 1)
+			if(PlayerPrefs.GetInt("Unlock_Rocket") == 1)
 			{
 				NewBikeUnlock.SetActive(false);	
 			}
 			else
 			{
 				NewBikeUnlock.SetActive(true);	
+				PlayerPrefs.SetInt("Unlock_Rocket", 1);
 			}
 		}		
 		if(Application.loadedLevelName == "Sc_003_07" && raceTime < 61.8f)
 		{	
-			PlayerPrefs.SetInt("Unlock_Japatul", 1);			
-			if(HarvardUnlocked == 1)
+			if(PlayerPrefs.GetInt("Unlock_Japatul") == 1)
 			{
 				NewBikeUnlock.SetActive(false);	
 			}
 			else
 			{
 				NewBikeUnlock.SetActive(true);	
+				PlayerPrefs.SetInt("Unlock_Japatul", 1);
 			}
 		}
 		if(Application.loadedLevelName == "Sc_004_03" && raceTime < 29.951f)
 		{	
-			PlayerPrefs.SetInt("Unlock_Harbison", 1);			
-			if(HarvardUnlocked == 1)
+			if(PlayerPrefs.GetInt("Unlock_Harbison") == 1)
 			{
 				NewBikeUnlock.SetActive(false);	
 			}
 			else
 			{
 				NewBikeUnlock.SetActive(true);	
+				PlayerPrefs.SetInt("Unlock_Harbison", 1);
 			}
 		}
 		if(Application.loadedLevelName == "Sc_005_07" && raceTime < 40.555f)
 		{	
-			PlayerPrefs.SetInt("Unlock_Superstition", 1);			
-			if(HarvardUnlocked == 1)
+			if(PlayerPrefs.GetInt("Unlock_Superstition") == 1)
 			{
 				NewBikeUnlock.SetActive(false);	
 			}
 			else
 			{
 				NewBikeUnlock.SetActive(true);	
+				PlayerPrefs.SetInt("Unlock_Superstition", 1);
 			}
 		}
 		
