@@ -22,7 +22,7 @@ public class CameraFollow2D : MonoBehaviour {
 	
 	private float height;
 	private float width;
-	private Camera kam;
+	private Camera cam;
 	
 	private int characterNumber;
 	
@@ -37,9 +37,9 @@ public class CameraFollow2D : MonoBehaviour {
 		maxX = EasyHill2DManager.Instance().getMaxX();
 		
 		// Visible height and width are measured here and again each step, as the ortho size changes.
-		kam = Camera.main;
-		height = 2f * kam.orthographicSize;
-		width = height * kam.aspect;
+		cam = Camera.main;
+		height = 2f * cam.orthographicSize;
+		width = height * cam.aspect;
 		
 		if(PlayerPrefs.HasKey("CharInt"))
 		{
@@ -95,8 +95,8 @@ public class CameraFollow2D : MonoBehaviour {
 			// z is pinned at -80 whatever the target's z.
 			transform.position = Vector3.Lerp(transform.position, new Vector3(target.position.x + TheDistance, target.position.y + VertOffset, -80.0f), Time.deltaTime * delay);
 			
-			height = 2f * kam.orthographicSize;
-			width = height * kam.aspect;
+			height = 2f * cam.orthographicSize;
+			width = height * cam.aspect;
 			
 			if(transform.position.y < height/2)
 			{

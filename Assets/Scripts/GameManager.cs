@@ -30,7 +30,7 @@ public class GameManager : MonoBehaviour {
     string backToTrack;    
     
     public bool Respawned;
-    Pause_btn script;
+    Pause_btn PauseScript;
 
     void Start()
     {
@@ -52,7 +52,7 @@ public class GameManager : MonoBehaviour {
         // Saved so the back-to-track button can reload this same scene later.
         PlayerPrefs.SetString("backToTrack", backToTrack);
         
-        script = GameObject.Find("Pause_btn").GetComponent<Pause_btn>();
+        PauseScript = GameObject.Find("Pause_btn").GetComponent<Pause_btn>();
     }
 
 	/// <summary>
@@ -136,7 +136,7 @@ public class GameManager : MonoBehaviour {
         }
         
            // Respawning always leaves the game unpaused and sets time to run at double speed.
-           script.Unpause();
+           PauseScript.Unpause();
             Time.timeScale = 2;
         
         

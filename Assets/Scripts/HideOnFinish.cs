@@ -7,7 +7,7 @@ using UnityEngine;
 public class HideOnFinish : MonoBehaviour {
 	
 	Trigger TheTrigger;
-	Pause_btn ThePauser;
+	Pause_btn PauseScript;
 	
 	public bool Leaner;
 	bool Accel;
@@ -16,7 +16,7 @@ public class HideOnFinish : MonoBehaviour {
 	void Start () {
 		enabled = true;
 		TheTrigger = GameObject.Find("FinishLine").GetComponent<Trigger>();
-		ThePauser = GameObject.Find("Pause_btn").GetComponent<Pause_btn>();
+		PauseScript = GameObject.Find("Pause_btn").GetComponent<Pause_btn>();
 		
 		// With no saved style, Accel stays false, so the control shows as with touch leaning.
 		if (PlayerPrefs.HasKey("LeanStyle")) {
@@ -34,7 +34,7 @@ public class HideOnFinish : MonoBehaviour {
 			||
 			Application.platform == RuntimePlatform.IPhonePlayer
 			){
-			if (TheTrigger.finished || ThePauser.PauseOn) {
+			if (TheTrigger.finished || PauseScript.PauseOn) {
 				guiTexture.enabled = false;
 			} else if (!Accel || !Leaner) {
 				guiTexture.enabled = true;

@@ -4,7 +4,7 @@ public class Pause_btn : TouchLogicV2
 {
 		public bool disableTouches;
 		public bool PauseOn;
-		private Respawn_btn script;
+		private Respawn_btn RespawnScript;
 
 
 	void Start ()

@@ -11,7 +11,7 @@ public class Pauser : MonoBehaviour
 
 		private int ThisLevel;
 
-		private Trigger script;
+		private Trigger TriggerScript;
 
 		public Texture2D pause;
 		public Texture2D play;
@@ -40,7 +40,7 @@ public class Pauser : MonoBehaviour
 
 	
 		ThisLevel = Application.loadedLevel;
-				script = GameObject.Find ("FinishLine").GetComponent<Trigger> ();
+				TriggerScript = GameObject.Find ("FinishLine").GetComponent<Trigger> ();
 
 				PauseScript = GameObject.Find ("Pause_btn").GetComponent<Pause_btn> ();
 		
@@ -110,7 +110,7 @@ public class Pauser : MonoBehaviour
 			
 						SharingMenu.SetActive (false);
 
-				} else if (script.finished != true) {
+				} else if (TriggerScript.finished != true) {
 
 						Restart.SetActive (false);
 						Respawn.SetActive (false);
@@ -124,7 +124,7 @@ public class Pauser : MonoBehaviour
 
 				}
 		
-				if (script.finished == true) {
+				if (TriggerScript.finished == true) {
 			
 						gameObject.guiTexture.enabled = false;
 						Restart.SetActive (false);

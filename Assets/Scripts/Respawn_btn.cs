@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class Respawn_btn : TouchLogicV2 {
 
-	private GameManager script;
+	private GameManager TheMan;
 	
 	public bool Respawned;
 
 	// Use this for initialization
 	void Start () {
-	script = Camera.main.GetComponent<GameManager>();
+	TheMan = Camera.main.GetComponent<GameManager>();
 	}
 	
 	/// <summary>
@@ -16,13 +16,13 @@ public class Respawn_btn : TouchLogicV2 {
 	/// </summary>
 	public override void   OnTouchBegan ()
 		{
-		script.Respawn();
+		TheMan.Respawn();
 			Respawned = true;
 		}
 	void OnMouseDown () {
 	
 
-		script.Respawn();
+		TheMan.Respawn();
 		Respawned = true;
 	
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 public class SwingArm : MonoBehaviour {
 
     public Transform target;
-    Vector3 mouse_pos;
+    Vector3 target_pos;
     Vector3 object_pos;
     float angle;
 
@@ -14,14 +14,14 @@ public class SwingArm : MonoBehaviour {
 
     void Update()
     {
-        mouse_pos = target.position; 
-        mouse_pos.z = 0; 
+        target_pos = target.position; 
+        target_pos.z = 0; 
         object_pos = transform.position;
-        mouse_pos.x = mouse_pos.x - object_pos.x;
-        mouse_pos.y = mouse_pos.y - object_pos.y;
+        target_pos.x = target_pos.x - object_pos.x;
+        target_pos.y = target_pos.y - object_pos.y;
         // Both -90 offsets give -180 in all. A target directly above gives angle 0 and z -90. A
         // target directly right gives angle -90 and z -180.
-        angle = Mathf.Atan2(mouse_pos.y, mouse_pos.x) * Mathf.Rad2Deg - 90; 
+        angle = Mathf.Atan2(target_pos.y, target_pos.x) * Mathf.Rad2Deg - 90; 
 
         Vector3 theeangle = new Vector3(0, 0, angle - 90);
         transform.rotation = Quaternion.Euler(theeangle);
