@@ -1,19 +1,19 @@
 using UnityEngine;
 [System.Serializable]
-public partial class CameraTest : UnityEngine.MonoBehaviour
+public class CameraTest : MonoBehaviour
 {
-    public UnityEngine.Transform target;
+    public Transform target;
     public float smoothTime;
-    private UnityEngine.Vector3 velocity;
+    private Vector3 velocity;
     public CameraTest()
     {
         smoothTime = 0.3f;
-        velocity = UnityEngine.Vector3.zero;
+        velocity = Vector3.zero;
     }
     public virtual void Update()
     {
         // Offset is in the target's local space, so it turns and scales with the target.
-        UnityEngine.Vector3 targetPos = target.TransformPoint(new UnityEngine.Vector3(0, 5, -10));
-        this.transform.position = UnityEngine.Vector3.SmoothDamp(this.transform.position, targetPos, ref velocity, smoothTime);
+        Vector3 targetPos = target.TransformPoint(new Vector3(0, 5, -10));
+        this.transform.position = Vector3.SmoothDamp(this.transform.position, targetPos, ref velocity, smoothTime);
     }
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 [System.Serializable]
-public class LastTime : UnityEngine.MonoBehaviour
+public class LastTime : MonoBehaviour
 {
     /// <summary>
     /// Unity can call this several times per frame, once per GUI event.
