@@ -16,7 +16,7 @@ public class GUIAspectRatioScale : MonoBehaviour {
 	}
 	
 	private void SetScale(){
-		widthHeightRatio = (float)Screen.width / (float)Screen.height;
+		widthHeightRatio = (float)Screen.width / Screen.height;
 		// At 1920x1080 the ratio is about 1.78, so a y of 0.1 becomes about 0.178 while x stays
 		// 0.1.
 		myTrans.localScale = new Vector3(scaleOnRatio1.x, widthHeightRatio * scaleOnRatio1.y,1f);

@@ -62,19 +62,19 @@ public class GameManager : MonoBehaviour {
 	public void SpawnPlayer(Vector3 spawnPos)
     {
 		if (characterNumber == 1) {
-			currentPlayer = Instantiate(player1, spawnPos + new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+			currentPlayer = Instantiate(player1, spawnPos, Quaternion.identity) as GameObject;
 		} else if (characterNumber == 2) {
-			currentPlayer = Instantiate(player2, spawnPos + new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+			currentPlayer = Instantiate(player2, spawnPos, Quaternion.identity) as GameObject;
 		} else if (characterNumber == 3) {
-			currentPlayer = Instantiate(player3, spawnPos + new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+			currentPlayer = Instantiate(player3, spawnPos, Quaternion.identity) as GameObject;
 		} else if (characterNumber == 4) {
-			currentPlayer = Instantiate(player4, spawnPos + new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+			currentPlayer = Instantiate(player4, spawnPos, Quaternion.identity) as GameObject;
 		} else if (characterNumber == 5) {
-			currentPlayer = Instantiate(player5, spawnPos + new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+			currentPlayer = Instantiate(player5, spawnPos, Quaternion.identity) as GameObject;
         } else if (characterNumber == 6) {
-            currentPlayer = Instantiate(player6, spawnPos + new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+            currentPlayer = Instantiate(player6, spawnPos, Quaternion.identity) as GameObject;
         } else if (characterNumber == 7) {
-            currentPlayer = Instantiate(player7, spawnPos + new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+            currentPlayer = Instantiate(player7, spawnPos, Quaternion.identity) as GameObject;
         }
 		
         cam.SetTarget(currentPlayer.transform);

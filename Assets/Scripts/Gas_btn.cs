@@ -19,7 +19,7 @@ public class Gas_btn : TouchLogicV2 {
 			this.guiTexture.pixelInset  = new Rect(120f, 200f, 220f, 440f);
 		}
 		
-		if (Screen.width == 1920f)
+		if (Screen.width == 1920)
 		{
 			this.guiTexture.pixelInset  = new Rect(120f, 150f, 220f, 440f);
 		}

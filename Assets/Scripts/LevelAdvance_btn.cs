@@ -90,7 +90,7 @@ public class LevelAdvance_btn : MonoBehaviour
 
       // 19.2 units is the spacing between slots; the back button moves by the same amount the
       // other way, e.g. level 3 to 4 shifts x by -19.2.
-      UI_mover.transform.position = UI_mover.transform.position + new Vector3(-(19.2f), 0, 0);
+      UI_mover.transform.position = UI_mover.transform.position + new Vector3(-19.2f, 0, 0);
 
 
       PlayerPrefs.SetInt("CurrentLevel", CurrentLevel);

@@ -23,8 +23,7 @@ public class SwingArm : MonoBehaviour {
         // target directly right gives angle -90 and z -180.
         angle = Mathf.Atan2(target_pos.y, target_pos.x) * Mathf.Rad2Deg - 90; 
 
-        Vector3 theeangle = new Vector3(0, 0, angle - 90);
-        transform.rotation = Quaternion.Euler(theeangle);
+        transform.rotation = Quaternion.Euler(new Vector3(0, 0, angle - 90));
 
     }
 

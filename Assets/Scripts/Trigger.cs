@@ -462,7 +462,7 @@ public class Trigger : MonoBehaviour {
 	void Update () 
 	{
 		
-		Gas = GasScript.GasOn;;
+		Gas = GasScript.GasOn;
 		
 		
 		// The clock starts on the first gas press or right input, and started is never cleared.
@@ -474,7 +474,7 @@ public class Trigger : MonoBehaviour {
 		if(started && !finished)
 		{
 			// The clock runs at 10/24 of real time, so 2.4 real seconds add 1.000 to raceTime.
-			raceTime = raceTime + 1*Time.deltaTime/24*10;
+			raceTime = raceTime + Time.deltaTime/24*10;
 			
 			timer.text = "Time: " + raceTime.ToString("f3");
 			
