@@ -62,4 +62,16 @@ public class BikeTests : Play
         Run("load Levels");
         Assert.False(Get<SpriteRenderer>("BuyTracks").enabled);
     }
+
+    [Fact]
+    public void TheAllBikesAndTracksPurchaseUnlocksEveryBike()
+    {
+        PlayerPrefs.SetString("Bike_Track_All", "YES");
+        Run("click Bikes_btn");
+        for (int n = 2; n <= 7; n++)
+        {
+            Assert.True(Get<BikeDisable>("Lock" + n).CanUse);
+            Assert.False(Named("Buy" + n).activeInHierarchy);
+        }
+    }
 }

@@ -219,6 +219,16 @@ public class RidingTests : Play
     }
 
     [Fact]
+    public void SurfacesGetTheirPhysicsMaterials()
+    {
+        Run("load Sc_001_01");
+        Assert.Equal("Dirt", Get<Collider2D>("Dirt").sharedMaterial.name);
+        Assert.Equal("Grass", Get<Collider2D>("Grass").sharedMaterial.name);
+        Assert.Equal("Sand", Get<Collider2D>("SandPit").sharedMaterial.name);
+        Assert.Equal("Snow", Get<Collider2D>("Snow").sharedMaterial.name);
+    }
+
+    [Fact]
     public void SandDragsSlowBikes()
     {
         Run("load Sc_001_01", "push DirtBike(Clone) 10 0", "enter SandPit DirtBike(Clone)");

@@ -194,4 +194,13 @@ public class TrackTests : Play
         Run("load Sc_006_09", "key p", "touch NextTrack_btn");
         Assert.Equal("Main_Screen", Application.loadedLevelName);
     }
+
+    [Fact]
+    public void BeatingSc_005_07LetsSc_005_09GoOnToTheLastSet()
+    {
+        Race("Sc_005_07", 60);
+        Assert.Equal(1, PlayerPrefs.GetInt("Unlock_Superstition"));
+        Run("load Sc_005_09", "key p", "click NextTrack_btn");
+        Assert.Equal("Sc_006_01", Application.loadedLevelName);
+    }
 }
